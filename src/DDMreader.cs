@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Drawing;
 using System.Drawing.Imaging;
+using System.Globalization;
 
 namespace RasterViewer
 {
@@ -61,19 +62,16 @@ namespace RasterViewer
 
 				this._sectionname = headerFile[0];
 				this._projection = headerFile[1];
-				// The cell size is parsed here after swapping the point for a comma, and then
-				// parsed again below without that swap, which overwrites this value.
-				this._gridsize = Convert.ToSingle(headerFile[12].Replace(".", ","));
-
-				this._xmin = Convert.ToDouble(headerFile[2].Replace(".", ",").Split(' ')[0]);
-				this._ymin = Convert.ToDouble(headerFile[2].Replace(".", ",").Split(' ')[1]);
-				this._xmax = Convert.ToDouble(headerFile[4].Replace(".", ",").Split(' ')[0]);
-				this._ymax = Convert.ToDouble(headerFile[4].Replace(".", ",").Split(' ')[1]);
+				// A decimal comma is turned into a point, and the numbers parse culture-invariantly.
+				this._xmin = Convert.ToDouble(headerFile[2].Replace(",", ".").Split(' ')[0], CultureInfo.InvariantCulture);
+				this._ymin = Convert.ToDouble(headerFile[2].Replace(",", ".").Split(' ')[1], CultureInfo.InvariantCulture);
+				this._xmax = Convert.ToDouble(headerFile[4].Replace(",", ".").Split(' ')[0], CultureInfo.InvariantCulture);
+				this._ymax = Convert.ToDouble(headerFile[4].Replace(",", ".").Split(' ')[1], CultureInfo.InvariantCulture);
 				// Line 11 holds rows then columns, separated by one space; Int16 conversion limits
 				// each to 32767.
 				this._ncols = Convert.ToInt16(headerFile[10].Split(' ')[1]);
 				this._nrows = Convert.ToInt16(headerFile[10].Split(' ')[0]);
-				this._gridsize = Convert.ToSingle(headerFile[12]);
+				this._gridsize = Convert.ToSingle(headerFile[12].Replace(",", "."), CultureInfo.InvariantCulture);
 			}
 			finally
 			{
