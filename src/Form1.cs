@@ -327,7 +327,7 @@ namespace RasterViewer
                 r = (int)fRGB.lstRGBBands.Items[0] - 1;
                 b = (int)fRGB.lstRGBBands.Items[2] - 1;
                 g = (int)fRGB.lstRGBBands.Items[1] - 1;
-                pbViewer.Image = bl.createRGB(r, b, g, chkHisto.Checked);
+                pbViewer.Image = bl.createRGB(r, g, b, chkHisto.Checked);
                 this.Cursor = Cursors.Default;
 
             }
