@@ -94,6 +94,7 @@ namespace RasterViewer
 				int runBytes = this._ncols * sampleBytes;
 				byte[] run = new byte[runBytes];
 				int[] samples = new int[this._nrows * this._ncols];
+				bool bigEndian = this._byteorder.ToUpperInvariant() == "M";
 				int min = int.MaxValue, max = int.MinValue;
 
 				for (int row = 0; row < this._nrows; row++)
@@ -108,7 +109,7 @@ namespace RasterViewer
 						if (sampleBytes == 2)
 						{
 							// Unsigned 16-bit samples: I is little-endian, M big-endian.
-							if (this._byteorder.ToUpperInvariant() == "M")
+							if (bigEndian)
 								sample = (sample << 8) | run[col * 2 + 1];
 							else
 								sample |= run[col * 2 + 1] << 8;
