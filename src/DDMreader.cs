@@ -85,9 +85,7 @@ namespace RasterViewer
 
 			try
 			{
-				// Hmin starts at 10000 and Hmax at 0, so an all-negative grid leaves Hmax at 0 and
-				// one with every height above 10000 leaves Hmin at 10000.
-				short Hmin = 10000, Hmax = 0;
+				short Hmin = short.MaxValue, Hmax = short.MinValue;
 				BinaryReader DDMbinReader = new BinaryReader(DDMReader);
 				// Refuses a file shorter than rows * cols * 2 bytes, because each cell is read as
 				// one 16-bit integer and both passes read every cell.
@@ -125,8 +123,8 @@ namespace RasterViewer
 						byte height = 0;
 						// Heights are scaled linearly into 0..255: with Hmin 100 and Hmax 300, a
 						// height of 200 gives (100 * 255) / 200 = 127. A grid of a single repeated
-						// height makes Hmax - Hmin zero.
-						height = (byte)((DDMbinReader.ReadInt16() - Hmin) * 255 / (Hmax - Hmin));
+						// height is drawn black.
+						height = (byte)((DDMbinReader.ReadInt16() - Hmin) * 255 / Math.Max(Hmax - Hmin, 1));
 						for (int i = 0; i < 3; i++)
 						{
 							image[Writepos] = (byte)height;
@@ -136,6 +134,7 @@ namespace RasterViewer
 				}
 
 				imageByteArray imagecreator = new imageByteArray();
+				outbitmap.Dispose();
 				outbitmap = imagecreator.ByteArrayToBitmap(image, this._ncols, this._nrows);
 
 				return outbitmap;
@@ -159,22 +158,23 @@ namespace RasterViewer
 
 				for (int row = 0; row < this._nrows; row++)
 				{
-					// Y falls by one cell size per row starting from Ymin, while x rises from
+					// Y falls by one cell size per row starting from Ymax, while x rises from
 					// Xmin.
-					y = this._ymin - (row * this._gridsize);
+					y = this._ymax - (row * this._gridsize);
 					for (int col = 0; col < this._ncols; col++)
 					{
 						x = this._xmin + (col * this._gridsize);
 						try
 						{
 							short height = DDMbinReader.ReadInt16();
-							XYZWriter.WriteLine(x + ", " + y + ", " + height);
+							XYZWriter.WriteLine(x.ToString(CultureInfo.InvariantCulture) + ", " + y.ToString(CultureInfo.InvariantCulture) + ", " + height);
 						}
 						catch (IOException ex)
 						{
 							// A read failure ends the export and returns the error message in
 							// place of "Ok".
 							output = ex.Message;
+							XYZWriter.Close();
 							return output;
 						}
 					}
