@@ -39,10 +39,13 @@ namespace RasterViewer
             {
 
                 // The previous image is removed before the new header is read. The picture box
-                // stays hidden until a band is chosen.
+                // and the menu items that need its image stay hidden until a band is chosen.
                 pbViewer.Visible = false;
                 pbViewer.Image = null;
                 pbViewer.Invalidate();
+                zoomtoAllToolStripMenuItem.Visible = false;
+                zoomtoNormalToolStripMenuItem.Visible = false;
+                saveAsPictureToolStripMenuItem.Visible = false;
 
                 txbHeader.Visible = true;
 
@@ -223,6 +226,7 @@ namespace RasterViewer
                 case 4: bmp.Save(fname, System.Drawing.Imaging.ImageFormat.Bmp); break;
                 
             }
+            bmp.Dispose();
 
             
         } // savePicture
@@ -247,11 +251,11 @@ namespace RasterViewer
                 {
                     // get the x,y = lat, lon coordinates
                     int x, y;
-                    // Column and row offsets are scaled by the cell size from Xmin/Ymin and
-                    // truncated to int. For example, Xmin 1000, GridSize 25 and e.X 4 give x =
-                    // 1100.
+                    // Column and row offsets are scaled by the cell size, right from Xmin and down
+                    // from Ymax, and truncated to int. For example, Xmin 1000, GridSize 25 and
+                    // e.X 4 give x = 1100.
                     x = (int)(dr.Xmin + e.X * dr.GridSize);
-                    y = (int)(dr.Ymin + e.Y * dr.GridSize);
+                    y = (int)(dr.Ymax - e.Y * dr.GridSize);
                     lblPos.Text = "Cursor position:   x = " + x.ToString("F0", CultureInfo.InvariantCulture) + ",  y = " + y.ToString("F0", CultureInfo.InvariantCulture);
 
                 }
@@ -260,10 +264,11 @@ namespace RasterViewer
                     // int x, y = map lat, long
                     // e.X,e.Y = image cols, rows
                     int x, y;
-                    // Column and row offsets are scaled by Xdim/Ydim from the upper-left corner.
+                    // Column and row offsets are scaled by Xdim/Ydim from the upper-left corner,
+                    // northing falling down the rows.
                     // For example, Ulxmap 500000, Xdim 30 and e.X 10 give x = 500300.
                     x = (int)(bl.Ulxmap + e.X * bl.Xdim);
-                    y = (int)(bl.Ulymap + e.Y * bl.Ydim);
+                    y = (int)(bl.Ulymap - e.Y * bl.Ydim);
                     lblPos.Text = String.Format("Cursor position:   x = {0},  y = {1}", x.ToString("F0", CultureInfo.InvariantCulture), y.ToString("F0", CultureInfo.InvariantCulture));
                 }
 

@@ -8,7 +8,7 @@ namespace RasterViewer.Tests
 	public class bilReaderTests
 	{
 		// Writes NAME.hdr and NAME.bil in a new folder and returns the .bil's path.
-		static string write(string header, byte[] data)
+		internal static string write(string header, byte[] data)
 		{
 			string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
 			Directory.CreateDirectory(dir);
