@@ -81,15 +81,15 @@ namespace RasterViewer
 
 		public Bitmap DDMtoBitmap(string filename)
 		{
-			FileStream DDMReader = new FileStream(filename, FileMode.Open, FileAccess.Read);
+			FileStream DDMFile = new FileStream(filename, FileMode.Open, FileAccess.Read);
 
 			try
 			{
 				short Hmin = short.MaxValue, Hmax = short.MinValue;
-				BinaryReader DDMbinReader = new BinaryReader(DDMReader);
+				BinaryReader DDMbinReader = new BinaryReader(DDMFile);
 				// Refuses a file shorter than rows * cols * 2 bytes, because each cell is read as
 				// one 16-bit integer and both passes read every cell.
-				if (this._ncols > 0 && this._nrows > 0 && DDMReader.Length < (long)this._ncols * this._nrows * sizeof(short))
+				if (this._ncols > 0 && this._nrows > 0 && DDMFile.Length < (long)this._ncols * this._nrows * sizeof(short))
 					throw new EndOfStreamException();
 				Bitmap outbitmap = new Bitmap(this._ncols, this._nrows, PixelFormat.Format24bppRgb);
 				
@@ -107,17 +107,17 @@ namespace RasterViewer
 
 				// Rewinds the stream so the second pass rescales the same heights the first pass
 				// measured.
-				DDMReader.Position = 0;
+				DDMFile.Position = 0;
 				//An image of n rows and m coloumns requires n * (m + m % 4) * 3 bytes (each rows gets filled until its length is divisable by 4)
-				int fillrows = this._ncols % 4;
-				int rowBytes = (this._ncols + fillrows) * 3;
+				int fillBytes = this._ncols % 4;
+				int rowBytes = (this._ncols + fillBytes) * 3;
 				byte[] image = new byte[rowBytes * _nrows];
 				int Writepos = 0;
 			
 				for (int row = 0; row < this._nrows; row++)
 				{
 					// The padding bytes are skipped at the start of each row and stay zero.
-					Writepos += fillrows;
+					Writepos += fillBytes;
 					for (int col = 0; col < this._ncols; col++)
 					{
 						byte height = 0;
@@ -141,17 +141,17 @@ namespace RasterViewer
 			}
 			finally
 			{ 
-				if (DDMReader != null) DDMReader.Dispose(); 
+				if (DDMFile != null) DDMFile.Dispose(); 
 			}
 		}
 
 		public string savetoXYZ()
 		{
-			FileStream DDMReader = new FileStream(_filename, FileMode.Open, FileAccess.Read);
+			FileStream DDMFile = new FileStream(_filename, FileMode.Open, FileAccess.Read);
 
 			try
 			{
-				BinaryReader DDMbinReader = new BinaryReader(DDMReader);
+				BinaryReader DDMbinReader = new BinaryReader(DDMFile);
 				StreamWriter XYZWriter = File.CreateText(Path.ChangeExtension(_filename, ".xyz"));
 				string output = "Ok";
 				double x = 0.0, y = 0.0;
@@ -186,7 +186,7 @@ namespace RasterViewer
 			}
 			finally
 			{
-				if (DDMReader != null) DDMReader.Dispose();
+				if (DDMFile != null) DDMFile.Dispose();
 			}
 		}
 	}

@@ -111,7 +111,7 @@ namespace RasterViewer
             this.pbViewer.TabIndex = 5;
             this.pbViewer.TabStop = false;
             this.pbViewer.Visible = false;
-            this.pbViewer.MouseMove += new System.Windows.Forms.MouseEventHandler(this.pbBilMouseMove);
+            this.pbViewer.MouseMove += new System.Windows.Forms.MouseEventHandler(this.pbViewerMouseMove);
             // 
             // panel1
             // 

@@ -238,7 +238,7 @@ namespace RasterViewer
             ab.ShowDialog();
         }
 
-        private void pbBilMouseMove(object sender, MouseEventArgs e)
+        private void pbViewerMouseMove(object sender, MouseEventArgs e)
         {
             // Only in AutoSize does one screen pixel equal one grid cell, so coordinates are shown
             // only then. In a stretched view the label is hidden.

@@ -164,13 +164,13 @@ namespace RasterViewer
 		{
 			// The rows are laid out as DDMtoBitmap lays them out: ncols % 4 padding bytes, then
 			// one blue-green-red triple a pixel.
-			int fillrows = this._ncols % 4;
-			byte[] image = new byte[(3 * this._ncols + fillrows) * this._nrows];
+			int fillBytes = this._ncols % 4;
+			byte[] image = new byte[(3 * this._ncols + fillBytes) * this._nrows];
 			int Writepos = 0;
 
 			for (int row = 0; row < this._nrows; row++)
 			{
-				Writepos += fillrows;
+				Writepos += fillBytes;
 				for (int col = 0; col < this._ncols; col++)
 				{
 					int cell = row * this._ncols + col;

@@ -37,7 +37,7 @@ namespace RasterViewer {
 
         }
 
-        private void lstBandsRightMouseClick(object sender, MouseEventArgs e) {
+        private void lstRGBBandsRightMouseClick(object sender, MouseEventArgs e) {
             if (e.Button == System.Windows.Forms.MouseButtons.Right) {
                 // A right click removes the item already selected, not the one under the pointer.
                 if (lstRGBBands.SelectedIndex == -1) {
@@ -107,7 +107,7 @@ namespace RasterViewer {
             this.lstRGBBands.Name = "lstRGBBands";
             this.lstRGBBands.Size = new System.Drawing.Size(163, 95);
             this.lstRGBBands.TabIndex = 3;
-            this.lstRGBBands.MouseUp += new System.Windows.Forms.MouseEventHandler(this.lstBandsRightMouseClick);
+            this.lstRGBBands.MouseUp += new System.Windows.Forms.MouseEventHandler(this.lstRGBBandsRightMouseClick);
             // 
             // bttnCreateRGB
             // 

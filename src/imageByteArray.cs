@@ -17,10 +17,10 @@ namespace RasterViewer
 			{
 				// Each row of the array starts with ncols % 4 padding bytes, followed by ncols
 				// blue-green-red triples; only the triples are copied into the bitmap's row.
-				int fillrows = ncols % 4;
+				int fillBytes = ncols % 4;
 				for (int row = 0; row < nrows; row++)
 				{
-					Marshal.Copy(image, row * (3 * ncols + fillrows) + fillrows, pixels.Scan0 + row * pixels.Stride, 3 * ncols);
+					Marshal.Copy(image, row * (3 * ncols + fillBytes) + fillBytes, pixels.Scan0 + row * pixels.Stride, 3 * ncols);
 				}
 			}
 			finally

@@ -14,7 +14,7 @@ namespace RasterViewer.Tests
 		static string cursorAt(Form1 form, string fileName)
 		{
 			typeof(Form1).GetField("FileName", hidden).SetValue(form, fileName);
-			typeof(Form1).GetMethod("pbBilMouseMove", hidden).Invoke(form, new object[] { null, new MouseEventArgs(MouseButtons.None, 0, 10, 20, 0) });
+			typeof(Form1).GetMethod("pbViewerMouseMove", hidden).Invoke(form, new object[] { null, new MouseEventArgs(MouseButtons.None, 0, 10, 20, 0) });
 			return ((ToolStripStatusLabel)typeof(Form1).GetField("lblPos", hidden).GetValue(form)).Text;
 		}
 
