@@ -91,8 +91,7 @@ namespace RasterViewer
 				// one 16-bit integer and both passes read every cell.
 				if (this._ncols > 0 && this._nrows > 0 && DDMFile.Length < (long)this._ncols * this._nrows * sizeof(short))
 					throw new EndOfStreamException();
-				Bitmap outbitmap = new Bitmap(this._ncols, this._nrows, PixelFormat.Format24bppRgb);
-				
+
 				for(int row = 0; row < this._nrows; row++)
 				{
 					for (int col = 0; col < this._ncols; col++)
@@ -120,22 +119,20 @@ namespace RasterViewer
 					Writepos += fillBytes;
 					for (int col = 0; col < this._ncols; col++)
 					{
-						byte height = 0;
 						// Heights are scaled linearly into 0..255: with Hmin 100 and Hmax 300, a
 						// height of 200 gives (100 * 255) / 200 = 127. A grid of a single repeated
 						// height is drawn black.
-						height = (byte)((DDMbinReader.ReadInt16() - Hmin) * 255 / Math.Max(Hmax - Hmin, 1));
+						byte height = (byte)((DDMbinReader.ReadInt16() - Hmin) * 255 / Math.Max(Hmax - Hmin, 1));
 						for (int i = 0; i < 3; i++)
 						{
-							image[Writepos] = (byte)height;
+							image[Writepos] = height;
 							Writepos++;
 						}
 					}					
 				}
 
 				imageByteArray imagecreator = new imageByteArray();
-				outbitmap.Dispose();
-				outbitmap = imagecreator.ByteArrayToBitmap(image, this._ncols, this._nrows);
+				Bitmap outbitmap = imagecreator.ByteArrayToBitmap(image, this._ncols, this._nrows);
 
 				return outbitmap;
 			}

@@ -56,8 +56,6 @@ namespace RasterViewer
 
                 stLblFileName.Text = "File name: " + Path.GetFileName(FileName);
                 
-                txbHeader.Text = "";
-
                 txbHeader.Text = "Source = " + bl.Source + "\n\r\n\r";
 
 
@@ -173,8 +171,7 @@ namespace RasterViewer
         {
             // save the ddm file to an xyz file
 
-            string res = "";
-            res = dr.savetoXYZ();
+            string res = dr.savetoXYZ();
             // savetoXYZ returns "Ok" on success. Any other string is shown as the error text.
             if (res != "Ok")
             {
@@ -285,7 +282,7 @@ namespace RasterViewer
             // The longer side is fitted to the panel and the other side is scaled to keep
             // proportions. For example, a 2000x1000 image gives a ratio of 0.5, so a 400-wide
             // panel gives a height of 200.
-            float aspectRatio = (float)(pbViewer.Image.Height) / (float)(pbViewer.Image.Width);
+            float aspectRatio = (float)pbViewer.Image.Height / pbViewer.Image.Width;
             int height, width;
             if (aspectRatio < 1)
             {
